@@ -35,7 +35,7 @@ namespace SDExplorer
 
         /// <summary>
         /// Rebuilds the list: an optional "[..]" row, then non-hidden folders, then non-hidden
-        /// files, then a sort on column 0. The path is split on '\\'.
+        /// files, then a sort on column 0. The path is split on '\\' and '/'.
         /// </summary>
         public void CreateDirs(string path, MyListView mLV)
         {
@@ -52,7 +52,7 @@ namespace SDExplorer
             DirectoryInfo[] dirs = curDir.GetDirectories();
 
             // текущий каталог путь 
-            string[] name_folders = path.Trim().Split('\\');
+            string[] name_folders = path.Trim().Split('\\', '/');
             mLV.BeginUpdate();
 
             mLV.Items.Clear();

@@ -1593,8 +1593,10 @@ namespace SDExplorer
 
             if (comboBox.Text != "SD CARD")
             {
-                fLExplorer.CreateDirs(comboBox.Text + ":\\", activeListView);
-                curPathLabel.Text = comboBox.SelectedItem + @":\";
+                // A drive name without ":\" (the root "/" under Mono) is used as it is.
+                var root = Path.IsPathRooted(comboBox.Text) ? comboBox.Text : comboBox.Text + ":\\";
+                fLExplorer.CreateDirs(root, activeListView);
+                curPathLabel.Text = root;
                 activeListView.Tag = comboBox.Text;
                 if (activeListView.Items.Count > 0)
                 {
