@@ -40,7 +40,6 @@ namespace SDExplorer
                 || (!int.TryParse(PortTextBox.Text, out var port) && !CloudCheckBox.Checked))
             {
                 MessageBox.Show("Некорректные параметры подключения", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                DialogResult = DialogResult.None;
                 return;
             }
             ToDevice = new DeviceData { Ident = ident, Code = code, IP = IPTextBox.Text, Port = port, CurConnection = DeviceData.ConnectionType.Static };
@@ -62,6 +61,7 @@ namespace SDExplorer
                 devices.Root.Add(saved);
                 devices.Save(DevicesFile);
             }
+            DialogResult = DialogResult.OK;
         }
 
         private class SavedDevice
