@@ -1,0 +1,102 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SDExplorer.Tests
+{
+    /// <summary>
+    /// The configuration model and XmlConfig on the sample card's Configrin.ini.
+    /// </summary>
+    public class ConfigRinTests
+    {
+        [Fact]
+        public void GainStepsRoundTripThroughTheirTables()
+        {
+            var gain = new Gain();
+            gain.SetGain(3);
+            Assert.Equal(3, gain.GetGain());
+            Assert.Equal(5, gain.KMul_R);
+            Assert.Equal(16, gain.KDiv_R);
+
+            gain.SetGain(17);
+            Assert.Equal(3, gain.GetGain());
+
+            gain.SetGainSchedule(8);
+            Assert.Equal(8, gain.GetGainSchedule());
+            gain.KMul_L = 1;
+            gain.KDiv_L = 10;
+            Assert.Equal(8, gain.GetGainSchedule());
+            gain.KMul_L = 63;
+            gain.KDiv_L = 1;
+            Assert.Equal(16, gain.GetGain());
+        }
+
+        [Fact]
+        public void CounterIsReadAsHex()
+        {
+            Assert.Equal("26", new Options { Counter = "0x1A" }.Counter);
+            Assert.Equal("16", new Options { Counter = "10" }.Counter);
+        }
+
+        [Fact]
+        public void SchedulePeriodsSplitAndRewrite()
+        {
+            var schedule = new Schedule { PeriodDay = "6..9" };
+            Assert.Equal("6", schedule.GetBeginPeriod());
+            Assert.Equal("9", schedule.GetEndPeriod());
+
+            Assert.True(schedule.SetEndPeriod("12"));
+            Assert.True(schedule.SetBeginPeriod("7"));
+            Assert.Equal("7..12", schedule.PeriodDay);
+
+            var broken = new Schedule { PeriodDay = "6" };
+            Assert.False(broken.SetBeginPeriod("1"));
+            Assert.Equal("6", broken.PeriodDay);
+        }
+
+        [Fact]
+        public void LogFlagsAreOnOnlyForOne()
+        {
+            var logs = new Logs { sEvents = "1", sError = "true" };
+            Assert.True(logs.Events);
+            Assert.False(logs.Error);
+            Assert.Equal("1", logs.sEvents);
+            Assert.Equal("0", logs.sError);
+        }
+
+        [Fact]
+        public void ReadFillsEverySectionAndWriteSavesTheChanges()
+        {
+            var path = Path.Combine(Application.StartupPath, XmlConfig.ConfigRinNameFile);
+            File.Copy(Path.Combine(TestPaths.Root, "stubs", "card", "SD_RIN", "Configrin.ini"), path, true);
+            try
+            {
+                var config = new XmlConfig().Read();
+                Assert.NotNull(config._Player);
+                Assert.NotNull(config._CallDisp);
+                Assert.NotNull(config._Floors);
+                Assert.NotNull(config._Background);
+                Assert.NotNull(config._Logs);
+                Assert.Equal("5", config._Player._Options.TPlayDelay);
+                Assert.Equal("070.wav", config._Floors._AudioMessageFloor[-5].NameFileAudio);
+                Assert.Equal("rus", config._CallDisp.Language1.ShortName);
+
+                config._Player._Options.TPlayDelay = "7";
+                config._CallDisp._AudioMessages._Message[1] = "103.wav";
+                config._Floors._Options._Gain.SetGain(12);
+                config._Logs.Error = true;
+                Assert.True(new XmlConfig().Write(config));
+
+                var saved = new XmlConfig().Read();
+                Assert.Equal("7", saved._Player._Options.TPlayDelay);
+                Assert.Equal("103.wav", saved._CallDisp._AudioMessages._Message[1]);
+                Assert.Equal(12, saved._Floors._Options._Gain.GetGain());
+                Assert.True(saved._Logs.Error);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+    }
+}
