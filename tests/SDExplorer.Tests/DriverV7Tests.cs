@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using DeviceStandIn;
 using ELRAVEXProtocolV7;
@@ -236,6 +238,30 @@ namespace SDExplorer.Tests
             WaitFor(() => error != null);
             Assert.True(error.isParse);
             Assert.NotEqual(0, error.FResult);
+        }
+
+        [Fact]
+        public void AReplyWithAnotherRequestNumberIsIgnored()
+        {
+            using (var fake = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                var dev = Device();
+                dev.Port = ((IPEndPoint)fake.Client.LocalEndPoint).Port;
+                driver.AddAction(Ident, new ActionV7SDCardFileListing("\\", dev));
+                var from = new IPEndPoint(IPAddress.Any, 0);
+                var request = PackV7.Parse(fake.Receive(ref from));
+                foreach (var (idQ, name) in new[] { ((byte)(request.Data[0] + 1), "stale.txt"), (request.Data[0], "fresh.txt") })
+                {
+                    var reply = new PackV7SDCard { OrigIT = Ident, Data = request.Data.Take(11).Concat(SDCardTests.Reply(SDCardHeader.Cmd.ListingDir, "\\", (name, 1, 0x20))).ToArray() };
+                    reply.Data[0] = idQ;
+                    var raw = reply.ToBytes();
+                    fake.Send(raw, raw.Length, from);
+                }
+
+                WaitFor(() => { lock (listings) return listings.Count > 0; });
+                Thread.Sleep(300);
+                Assert.Equal(new[] { "fresh.txt" }, Names(new ListingDir(listings.Single().data)));
+            }
         }
 
         [Fact]
