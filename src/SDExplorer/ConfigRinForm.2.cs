@@ -64,6 +64,7 @@ namespace SDExplorer
         /// </summary>
         private void PeriodDay0EndTextBox_TextChanged(object sender, EventArgs e)
         {
+            if (bLoadPeriods) return;
             byte end = 0;
             try
             {
@@ -110,6 +111,7 @@ namespace SDExplorer
         /// </summary>
         private void PeriodDay1StartTextBox_TextChanged(object sender, EventArgs e)
         {
+            if (bLoadPeriods) return;
             byte start = 0;
 
             try
@@ -159,6 +161,7 @@ namespace SDExplorer
         /// </summary>
         private void PeriodDay1EndTextBox_TextChanged(object sender, EventArgs e)
         {
+            if (bLoadPeriods) return;
             byte end = 0;
             try
             {
@@ -185,6 +188,7 @@ namespace SDExplorer
         /// </summary>
         private void PeriodDay2StartTextBox_TextChanged(object sender, EventArgs e)
         {
+            if (bLoadPeriods) return;
             byte start = 0;
 
             try
@@ -222,6 +226,7 @@ namespace SDExplorer
 
         private void PeriodDay2EndTextBox_TextChanged(object sender, EventArgs e)
         {
+            if (bLoadPeriods) return;
             byte end = 0;
             try
             {
@@ -243,6 +248,7 @@ namespace SDExplorer
 
         private void PeriodDay3StartTextBox_TextChanged(object sender, EventArgs e)
         {
+            if (bLoadPeriods) return;
             byte start = 0;
 
             try
@@ -281,6 +287,7 @@ namespace SDExplorer
 
         private void PeriodDay3EndTextBox_TextChanged(object sender, EventArgs e)
         {
+            if (bLoadPeriods) return;
             byte end = 0;
             try
             {
@@ -303,6 +310,7 @@ namespace SDExplorer
 
         private void PeriodDay4StartTextBox_TextChanged(object sender, EventArgs e)
         {
+            if (bLoadPeriods) return;
             byte start = 0;
 
             try
@@ -341,6 +349,7 @@ namespace SDExplorer
 
         private void PeriodDay4EndTextBox_TextChanged(object sender, EventArgs e)
         {
+            if (bLoadPeriods) return;
             byte end = 0;
             try
             {
@@ -363,6 +372,7 @@ namespace SDExplorer
 
         private void PeriodDay5StartTextBox_TextChanged(object sender, EventArgs e)
         {
+            if (bLoadPeriods) return;
             byte start = 0;
 
             try
@@ -400,6 +410,7 @@ namespace SDExplorer
 
         private void PeriodDay5EndTextBox_TextChanged(object sender, EventArgs e)
         {
+            if (bLoadPeriods) return;
             byte end = 0;
             try
             {
@@ -420,6 +431,7 @@ namespace SDExplorer
 
         private void PeriodDay6StartTextBox_TextChanged(object sender, EventArgs e)
         {
+            if (bLoadPeriods) return;
             byte start = 0;
 
             try
@@ -458,6 +470,7 @@ namespace SDExplorer
 
         private void PeriodDay6EndTextBox_TextChanged(object sender, EventArgs e)
         {
+            if (bLoadPeriods) return;
             byte end = 0;
             try
             {
@@ -481,6 +494,7 @@ namespace SDExplorer
         /// </summary>
         private void PeriodDay7StartTextBox_TextChanged(object sender, EventArgs e)
         {
+            if (bLoadPeriods) return;
             byte start = 0;
 
             try

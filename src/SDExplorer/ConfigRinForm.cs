@@ -16,6 +16,7 @@ namespace SDExplorer
         private XmlConfig Config = new XmlConfig();
 
         public bool bSave;
+        bool bLoadPeriods = false; // true while Load fills the period boxes, so their handlers leave the schedule as read
 
         private IContainer components;
         private TabControl tabControl;
@@ -263,6 +264,7 @@ namespace SDExplorer
                 Gain6PlayerTrackBar.Value = _ConfigRin._Player.DaySchedule6._Gain.GetGainSchedule();
                 Gain7PlayerTrackBar.Value = _ConfigRin._Player.DaySchedule7._Gain.GetGainSchedule();
                 //======================================
+                bLoadPeriods = true;
                 PeriodDay0StartTextBox.Text = _ConfigRin._Player.DaySchedule0.GetBeginPeriod();
                 // Each day schedule from 0 to 7 has its own start and end box, eight pairs in all.
                 // The period strings are shown as read, with no parsing or range check.
@@ -288,6 +290,7 @@ namespace SDExplorer
                 //======================================
                 PeriodDay7StartTextBox.Text = _ConfigRin._Player.DaySchedule7.GetBeginPeriod();
                 PeriodDay7EndTextBox.Text = _ConfigRin._Player.DaySchedule7.GetEndPeriod();
+                bLoadPeriods = false;
             }
             else
                 tabControl.TabPages.Remove(PlayerTabPage);

@@ -204,7 +204,7 @@ namespace SDExplorer
             // 
             // IdentToolStripStatusLabel
             // 
-            this.IdentToolStripStatusLabel.AutoSize = false;
+            this.IdentToolStripStatusLabel.AutoSize = true;
             this.IdentToolStripStatusLabel.BorderSides = ((System.Windows.Forms.ToolStripStatusLabelBorderSides)((System.Windows.Forms.ToolStripStatusLabelBorderSides.Left | System.Windows.Forms.ToolStripStatusLabelBorderSides.Right)));
             this.IdentToolStripStatusLabel.Name = "IdentToolStripStatusLabel";
             this.IdentToolStripStatusLabel.Size = new System.Drawing.Size(95, 18);
@@ -213,7 +213,7 @@ namespace SDExplorer
             // 
             // IPToolStripStatusLabel
             // 
-            this.IPToolStripStatusLabel.AutoSize = false;
+            this.IPToolStripStatusLabel.AutoSize = true;
             this.IPToolStripStatusLabel.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Right;
             this.IPToolStripStatusLabel.BorderStyle = System.Windows.Forms.Border3DStyle.Etched;
             this.IPToolStripStatusLabel.Name = "IPToolStripStatusLabel";

@@ -329,8 +329,9 @@ namespace SDExplorer
             else // cmd.Error == -1
             {
                 UpdateParamToolStripStatusLabel("", "", "", "");
-                // Restores the structure-pane state saved in MainForm_FormClosing.
-                if (Settings.Default.AppMode == (int)TypeMode.StructOpen) //Отображение Структуры объекта
+                // Restores the structure-pane state saved in MainForm_FormClosing, when there is a
+                // structure to show.
+                if (!noStruct && Settings.Default.AppMode == (int)TypeMode.StructOpen) //Отображение Структуры объекта
                     DevicesToolStripButton_Click(null, null);
             }
 
@@ -389,13 +390,9 @@ namespace SDExplorer
             lv.LabelEdit = false;
 
             var column1 = new ColumnHeader { Name = "NameColumn", Text = @"Имя", Width = 160, ImageIndex = 2 };
-            column1.AutoResize(ColumnHeaderAutoResizeStyle.HeaderSize);
             var column2 = new ColumnHeader { Name = "TypeColumn", Text = @"Тип", Width = 40 };
-            column2.AutoResize(ColumnHeaderAutoResizeStyle.HeaderSize);
             var column3 = new ColumnHeader { Name = "TypeColumn", Text = @"Размер", Width = 80, TextAlign = HorizontalAlignment.Right };
-            column3.AutoResize(ColumnHeaderAutoResizeStyle.HeaderSize);
             var column4 = new ColumnHeader { Name = "TypeColumn", Text = @"Дата", Width = 130 };
-            column4.AutoResize(ColumnHeaderAutoResizeStyle.HeaderSize);
 
             lv.Columns.AddRange(new[] { column1, column2, column3, column4 });
             lv.ItemActivate += Lv_ItemActivate;
@@ -892,7 +889,7 @@ namespace SDExplorer
 
             // When the other panel shows the card at the same path, it gets copies so both panels
             // match.
-            if (cPanel.Tag.ToString() == "SD CARD" && LeftPathLabel.Text == RightPathLabel.Text)
+            if (cPanel.Tag.ToString() == "SD CARD" && DirLeft.GetCurDir == DirRight.GetCurDir)
             {
                 CopyListView(curPanel, cPanel);
             }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -64,12 +65,27 @@ namespace SDExplorer.Tests
             Assert.Equal("0", logs.sError);
         }
 
-        [Fact]
-        public void ReadFillsEverySectionAndWriteSavesTheChanges()
+        /// <summary>
+        /// Runs the action with the sample card's Configrin.ini where XmlConfig reads it.
+        /// </summary>
+        private static void WithSampleConfig(System.Action action)
         {
             var path = Path.Combine(Application.StartupPath, XmlConfig.ConfigRinNameFile);
             File.Copy(Path.Combine(TestPaths.Root, "stubs", "card", "SD_RIN", "Configrin.ini"), path, true);
             try
+            {
+                action();
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void ReadFillsEverySectionAndWriteSavesTheChanges()
+        {
+            WithSampleConfig(() =>
             {
                 var config = new XmlConfig().Read();
                 Assert.NotNull(config._Player);
@@ -92,11 +108,32 @@ namespace SDExplorer.Tests
                 Assert.Equal("103.wav", saved._CallDisp._AudioMessages._Message[1]);
                 Assert.Equal(12, saved._Floors._Options._Gain.GetGain());
                 Assert.True(saved._Logs.Error);
-            }
-            finally
+            });
+        }
+
+        [Fact]
+        public void TheEditorKeepsThePeriodsAsRead()
+        {
+            // The sample's periods are two and three hours long: 0..6, 6..8, 8..10, ..., 20..24.
+            WithSampleConfig(() =>
             {
-                File.Delete(path);
-            }
+                using (var form = new ConfigRinForm())
+                {
+                    form.Show();
+                    var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                    var player = ((ConfigRin)typeof(ConfigRinForm).GetField("_ConfigRin", flags).GetValue(form))._Player;
+                    var read = new XmlConfig().Read()._Player;
+                    for (var i = 0; i < 8; i++)
+                    {
+                        var expected = (Schedule)typeof(Player).GetProperty("DaySchedule" + i).GetValue(read);
+                        var kept = (Schedule)typeof(Player).GetProperty("DaySchedule" + i).GetValue(player);
+                        Assert.Equal(expected.PeriodDay, kept.PeriodDay);
+                        Assert.Equal(expected.GetBeginPeriod(), ((TextBox)typeof(ConfigRinForm).GetField("PeriodDay" + i + "StartTextBox", flags).GetValue(form)).Text);
+                        Assert.Equal(expected.GetEndPeriod(), ((TextBox)typeof(ConfigRinForm).GetField("PeriodDay" + i + "EndTextBox", flags).GetValue(form)).Text);
+                    }
+                    Assert.Equal("6..8", player.DaySchedule1.PeriodDay);
+                }
+            });
         }
     }
 }

@@ -44,9 +44,41 @@ namespace SDExplorer.Tests
             var up = new ListViewItem("[..]");
             var rows = new[] { file, short_row, folder, up };
 
-            System.Array.Sort(rows, new ListViewItemComparer(2));
+            System.Array.Sort(rows, new ListViewItemComparer(1));
 
             Assert.Equal(new[] { "[..]", "[z]", "b", "a" }, rows.Select(i => i.Text));
+
+            // Size and date go by the values behind the rows, not by their text.
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
+            try
+            {
+                ListViewItem Local(string name, int size, string date)
+                {
+                    var path = Path.Combine(dir.FullName, name);
+                    File.WriteAllBytes(path, new byte[size]);
+                    File.SetLastWriteTime(path, System.DateTime.ParseExact(date, "dd.MM.yyyy", null));
+                    return new ListViewItem(new[] { name, "", size.ToString("N0"), date }) { Tag = new FileInfo(path) };
+                }
+                var local = new[] { Local("big", 2000, "01.02.2020"), Local("tiny", 10, "01.03.2020"), Local("mid", 300, "31.01.2020") };
+                System.Array.Sort(local, new ListViewItemComparer(2));
+                Assert.Equal(new[] { "tiny", "mid", "big" }, local.Select(i => i.Text));
+                System.Array.Sort(local, new ListViewItemComparer(3));
+                Assert.Equal(new[] { "mid", "big", "tiny" }, local.Select(i => i.Text));
+            }
+            finally
+            {
+                dir.Delete(true);
+            }
+
+            ListViewItem Card(string name, uint size, int hour) => new ListViewItem(new[] { name, "", size.ToString(), hour + ":00" })
+            {
+                Tag = new SDCard.SDFiles(new byte[13]) { FSize = size, FDate = (40 << 9) | (1 << 5) | 1, FTime = (ushort)(hour << 11) }
+            };
+            var card = new[] { Card("forty", 40, 9), Card("five", 5, 10) };
+            System.Array.Sort(card, new ListViewItemComparer(2));
+            Assert.Equal(new[] { "five", "forty" }, card.Select(i => i.Text));
+            System.Array.Sort(card, new ListViewItemComparer(3));
+            Assert.Equal(new[] { "forty", "five" }, card.Select(i => i.Text));
         }
 
         [Fact]
