@@ -4,6 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
+// Windows Forms under Mono is not safe to drive from several test threads at once.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace SDExplorer.Tests
 {
     internal static class TestPaths
