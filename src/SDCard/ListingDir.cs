@@ -90,9 +90,9 @@ namespace SDCard
             SDFiles tmsdfiles = null;
             do
             {
-                // A truncated record ends parsing with an error box. Records already read stay in
-                // SDFilesList.
-                if (offset + 13 > _pack.Length)
+                // A truncated record or name ends parsing with an error box. Records already read
+                // stay in SDFilesList. The name length is bytes 9-12 of the record.
+                if (offset + 13 > _pack.Length || offset + 13 + BitConverter.ToUInt32(_pack, offset + 9) > _pack.Length)
                 {
                     MessageBox.Show("Приняты неккоректные данные!", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;

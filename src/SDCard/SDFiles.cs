@@ -106,15 +106,15 @@ namespace SDCard
         }
 
         /// <summary>
-        /// Uses FAT time bit fields: 11-15 hours, 5-10 minutes, 0-4 seconds. The date part stays
-        /// 1980-01-01.
+        /// Uses FAT time bit fields: 11-15 hours, 5-10 minutes, 0-4 seconds divided by two. The
+        /// date part stays 1980-01-01.
         /// </summary>
         public DateTime GetTime()
         {
             DateTime time = new DateTime(1980, 1, 1);            
             time = time.AddHours((FTime >> 11) & 31);
             time = time.AddMinutes((FTime >> 5) & 63);
-            time = time.AddSeconds((FTime & 31));
+            time = time.AddSeconds((FTime & 31) * 2);
             return time;
         }
     }

@@ -70,13 +70,15 @@ namespace SDExplorer.Tests
             Assert.Equal("\\B\0", new ListingDir(Reply(cmd, "\\A\\f.txt\0\\B\\g.txt\0")).Path);
         }
 
-        [Fact]
-        public void ATruncatedRecordKeepsTheRecordsReadBefore()
+        [Theory]
+        [InlineData(10)] // inside the second record
+        [InlineData(2)] // inside the second name
+        public void ATruncatedRecordKeepsTheRecordsReadBefore(int cut)
         {
             var data = Reply(SDCardHeader.Cmd.ListingDir, "\\", ("a.txt", 1, 0x20), ("b.txt", 2, 0x20));
             ListingDir listing = null;
 
-            var messages = TestPaths.AnsweringMessageBoxes(() => listing = new ListingDir(data.Take(data.Length - 10).ToArray()));
+            var messages = TestPaths.AnsweringMessageBoxes(() => listing = new ListingDir(data.Take(data.Length - cut).ToArray()));
 
             Assert.Single(messages);
             Assert.Equal(new[] { "a.txt" }, listing.SDFilesList.Select(f => f.Fn));
@@ -88,7 +90,7 @@ namespace SDExplorer.Tests
             var file = new ListingDir(Reply(SDCardHeader.Cmd.ListingDir, "\\", ("a.b.txt", 1, 0x20))).SDFilesList[0];
 
             Assert.Equal(new DateTime(2025, 3, 15), file.GetDate());
-            Assert.Equal(new DateTime(1980, 1, 1, 10, 30, 15), file.GetTime());
+            Assert.Equal(new DateTime(1980, 1, 1, 10, 30, 30), file.GetTime());
             Assert.Equal("ab", file.Name);
             Assert.Equal("txt", file.Extention);
             file.Fn = "README";
