@@ -731,11 +731,15 @@ namespace SDExplorer
                         sf.Alignment = StringAlignment.Center;
                         flags = TextFormatFlags.HorizontalCenter; 
                         break;
+
+                    default:
+                        sf.Alignment = StringAlignment.Near;
+                        flags = TextFormatFlags.Default;
+                        break;
                 }
-                sf.Alignment = StringAlignment.Near;
-                flags = TextFormatFlags.Default;
                 e.DrawText(flags); 
             }
+            font.Dispose();
         }
 
         private void MessagesFileFloorsListView_DrawColumnHeader(object sender, DrawListViewColumnHeaderEventArgs e)
@@ -764,6 +768,7 @@ namespace SDExplorer
                 ListAudioFileNameForm lafForm = new ListAudioFileNameForm(Cursor.Position);
 
                 lafForm.ShowDialog();
+                lafForm.Dispose();
 
                 // The row is left alone only when both the file and its description are empty. If
                 // either one is set, both columns and both stored fields are overwritten.
@@ -771,8 +776,8 @@ namespace SDExplorer
 
                 hit.Item.SubItems[1].Text = lafForm.SelectedFile;
                 hit.Item.SubItems[2].Text = lafForm.SelictedDiscriptFile;
-                // List rows are five places ahead of _AudioMessageFloor entries, so row 5 is entry
-                // 0. Only rows at index 5 or higher can be used here.
+                // _AudioMessageFloor is keyed by floor from -5, so row 0 is floor -5 and row 5 is
+                // floor 0.
                 _ConfigRin._Floors._AudioMessageFloor[hit.Item.Index - 5].NameFileAudio = lafForm.SelectedFile;
                 _ConfigRin._Floors._AudioMessageFloor[hit.Item.Index - 5].DescriptionFileAudio = lafForm.SelictedDiscriptFile;
             }
@@ -877,14 +882,12 @@ namespace SDExplorer
 
         private void ToDateCallDispDateTimePicker_ValueChanged(object sender, EventArgs e)
         {
-            // This uses the short date pattern of the current culture, not a fixed format string.
-            _ConfigRin._CallDisp._Options.To_DateTime.Date = ToDateCallDispDateTimePicker.Value.ToShortDateString();
+            _ConfigRin._CallDisp._Options.To_DateTime.Date = ToDateCallDispDateTimePicker.Value.ToString("dd.MM.yyyy");
         }
 
         private void ToTimeCallDispDateTimePicker_ValueChanged(object sender, EventArgs e)
         {
-            // This uses the long time pattern of the current culture, not a fixed format string.
-            _ConfigRin._CallDisp._Options.To_DateTime.Time = ToTimeCallDispDateTimePicker.Value.ToLongTimeString();
+            _ConfigRin._CallDisp._Options.To_DateTime.Time = ToTimeCallDispDateTimePicker.Value.ToString("HH:mm:ss");
         }
 
         private void TPlayDelayCallDispTextBox_TextChanged(object sender, EventArgs e)

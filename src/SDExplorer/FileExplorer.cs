@@ -97,7 +97,7 @@ namespace SDExplorer
                 if ((file.Attributes & System.IO.FileAttributes.Hidden) == System.IO.FileAttributes.Hidden) continue;
                 string fileName;
                 if(file.Extension != "")
-                    fileName = file.Name.Replace(file.Extension, "");
+                    fileName = Path.GetFileNameWithoutExtension(file.Name);
                 else
                     fileName = file.Name;
 
@@ -121,7 +121,7 @@ namespace SDExplorer
                 item.SubItems.AddRange(new ListViewItem.ListViewSubItem[]
                                 {
                                     new ListViewItem.ListViewSubItem(item, fileType),
-                                    new ListViewItem.ListViewSubItem(item, FormattingFSize.GetFSize((uint)file.Length, FormattingFSize.TSize.b)),
+                                    new ListViewItem.ListViewSubItem(item, FormattingFSize.GetFSize(file.Length, FormattingFSize.TSize.b)),
                                     new ListViewItem.ListViewSubItem(item, file.LastWriteTime.ToString()),
                                 });
                 mLV.Items.Add(item);

@@ -50,7 +50,7 @@ namespace SDExplorer
                 {
                     if (key != null)
                     {
-                        string s = (string)key.GetValue(key_reg);
+                        string s = key.GetValue(key_reg) as string;
 
                         key.SetValue(key_reg, value_reg);
 

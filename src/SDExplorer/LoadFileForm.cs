@@ -21,7 +21,7 @@ namespace SDExplorer
                     CurSize = value;
                     LoadProgressBar.Value = CurSize;
                     DownloadSizeLabel.Text = string.Format("{0:N1} КБ / {1:N1} КБ", CurSize / 1000d, MaxSizeFile / 1000d);
-                    PercentLabel.Text = string.Format("{0:P0}", (double)value / MaxSizeFile);
+                    PercentLabel.Text = string.Format("{0:P0}", MaxSizeFile == 0 ? 1 : (double)value / MaxSizeFile);
 
                     // The first report within one packet starts the time count. isWork is never
                     // reset afterwards.

@@ -728,7 +728,7 @@ namespace SDExplorer
             this.InvokeIfNeeded(() => RightPanel.Items.Clear());
             this.InvokeIfNeeded(() => RightPanel.Enabled = false);
             ActivePanel = TypePanel.Left;
-            RightPathLabel.Text = @"\";
+            this.InvokeIfNeeded(() => RightPathLabel.Text = @"\");
             DirRight = new SDCard.DirInfo();
 
             if (!noStruct)
@@ -736,9 +736,9 @@ namespace SDExplorer
                 this.InvokeIfNeeded(() => DevicesToolStripButton.Enabled = true);
             }
 
-            ConnectToolStripButton.Image = Resources.BtnOn_24;
-            ConnectToolStripButton.Text = "Подключиться";
-            ConnectToolStripMenuItem.Text = "Подключиться";
+            this.InvokeIfNeeded(() => ConnectToolStripButton.Image = Resources.BtnOn_24);
+            this.InvokeIfNeeded(() => ConnectToolStripButton.Text = "Подключиться");
+            this.InvokeIfNeeded(() => ConnectToolStripMenuItem.Text = "Подключиться");
             
             if (mConnectedTreeNode!=null)
                 this.InvokeIfNeeded(() => mConnectedTreeNode.ForeColor = System.Drawing.Color.Black);
@@ -772,10 +772,12 @@ namespace SDExplorer
         }
         /// <summary>
         /// ListingDirChangeFromDrv returns at once on a nonzero error, so this call leaves the
-        /// panels and WaitProgress as they are.
+        /// panels and WaitProgress as they are. A write whose fragment went unanswered goes on to
+        /// WrFinish_Tick, which resends what is missing.
         /// </summary>
         private void DevNotResponse()
         {
+            isWrFinish = true;
             ListingDirChangeFromDrv(null, ER_MESSAGE.Req_Not_Response);
         }
 
@@ -1131,22 +1133,24 @@ namespace SDExplorer
             {
                 Drv.AddAction(Device.Ident,
                               new ActionV7SDWriteFileSD(distanceFilePath, Device, NppPosWrFile[npp].Data_W, (ushort)npp,
-                                                      (ushort)NppPosWrFile[npp].Term_W, npp * MAX_SIZE_PACKET, (ushort)NppPosWrFile[npp].Len_W));
+                                                      (ushort)NppPosWrFile[npp].Term_W, (uint)NppPosWrFile[npp].Pos_W, (ushort)NppPosWrFile[npp].Len_W));
             }
         }
         /// <summary>
         /// Counts acknowledgments per fragment number in NppList; FileProgress and ChekingNpp read
         /// these counts. While a resend is pending, only the acknowledgment of resend_npp ends the
         /// wait. Otherwise the acknowledgment of fragment m_NPP - 1, the last one sent in the first
-        /// burst, releases WrFinish_Tick.
+        /// burst, releases WrFinish_Tick; so does DevNotResponse when a fragment goes unanswered.
         /// </summary>
         public void RecvWriteFile(int _npp)
         {
             int i;
 
             // TryGetValue leaves i at 0 for a new key, so both branches store the running count.
-            if (NppList.TryGetValue(_npp, out i)) NppList[_npp] = i + 1;
-            else NppList[_npp] = i + 1;
+            // The timer thread reads NppList too, so it is locked.
+            lock (NppList)
+                if (NppList.TryGetValue(_npp, out i)) NppList[_npp] = i + 1;
+                else NppList[_npp] = i + 1;
             Console.WriteLine(m_NPP + ":" + _npp);
 
             if (isResend)
@@ -1191,7 +1195,7 @@ namespace SDExplorer
                 // the next tick finds it present.
                 if (resend_npp == 0)
                 {
-                    NppList.TryGetValue(0, out var t); NppList[0] = t + 1;
+                    lock (NppList) { NppList.TryGetValue(0, out var t); NppList[0] = t + 1; }
                     return;
                 }
                 SendWriteFile(m_DistanPath, (uint)resend_npp);
@@ -1212,13 +1216,14 @@ namespace SDExplorer
         private bool ChekingNpp()
         {
             BadNppList.Clear();
-            for (int i = 0; i < NppPosWrFile.Count - 1; i++)
-            {
-                if (!NppList.ContainsKey(i))
+            lock (NppList)
+                for (int i = 0; i < NppPosWrFile.Count - 1; i++)
                 {
-                    BadNppList.Add(i);
+                    if (!NppList.ContainsKey(i))
+                    {
+                        BadNppList.Add(i);
+                    }
                 }
-            }
             if (BadNppList.Count != 0)
             {
                 Console.WriteLine("!!!!!!!!!!!!!!!BAD_LIST->" + BadNppList.Count);
@@ -1539,8 +1544,9 @@ namespace SDExplorer
                     return;
                 }
                 int t;
-                if (NppList.TryGetValue(_npp, out t) == false)
-                    return;
+                lock (NppList)
+                    if (NppList.TryGetValue(_npp, out t) == false)
+                        return;
                 if (t == 1)
                 {
                     LoadSizeFile += NppPosWrFile[(uint) _npp].Len_W;
@@ -1729,7 +1735,8 @@ namespace SDExplorer
                         {
                             if (t.Links[i].Number == tt)
                             {
-                                Device = new DeviceData { Ident = (int)t.Links[i].Ident };
+                                // The query gets a device of its own; the connected Device stays.
+                                var Device = new DeviceData { Ident = (int)t.Links[i].Ident };
                                 if (t.Links[i].UseCloud == 0)
                                 {
                                     Device.IP = ipAddress;
@@ -2109,7 +2116,9 @@ namespace SDExplorer
 
                                         if (!swDev.isLink)
                                         {
-                                            Device = new DeviceData();
+                                            // The query gets a device of its own; the connected
+                                            // Device stays.
+                                            var Device = new DeviceData();
                                             Device.Ident = swDev.Ident;
                                             Device.Code = 255;
                                             if (linkCll.UseCloud == 0)

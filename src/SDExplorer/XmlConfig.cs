@@ -47,7 +47,7 @@ namespace SDExplorer
                 /// Чтение Конфигурации плеера
                 try
                 {
-                    if (xConfigRin.Descendants("background").Any())
+                    if (xConfigRin.Descendants("player").Any())
                     {
                         // Descendants searches the whole document, so a player element at any
                         // depth counts, and the final Single() needs exactly one. Inside it, each
@@ -190,7 +190,7 @@ namespace SDExplorer
                     // group, language1, language2, folder and audio_messages must sit directly
                     // under call_disp. A missing one throws NullReferenceException when .Value is
                     // read.
-                    if (xConfigRin.Descendants("background").Any())
+                    if (xConfigRin.Descendants("call_disp").Any())
                         configRin._CallDisp = xConfigRin.Descendants("call_disp")
                             .Select(calldisp => new CallDisp
                             {
@@ -271,7 +271,7 @@ namespace SDExplorer
                     // Unlike the options values, chunk, group, language1, language2, folder and
                     // audio_messages go through Element(), so they must be direct children of
                     // floors.
-                    if (xConfigRin.Descendants("background").Any())
+                    if (xConfigRin.Descendants("floors").Any())
                         configRin._Floors = xConfigRin.Descendants("floors")
                             .Select(floors => new Floors
                             {
@@ -518,6 +518,7 @@ namespace SDExplorer
                     return false;
                 }
             }
+            else return false;
 
             /// Конфигурации для Плеера!!!
             if (_configRin._Player != null)
@@ -818,8 +819,10 @@ namespace SDExplorer
             }
             catch (Exception ex)
             {
-                // A save failure is reported in a message box rather than thrown.
+                // A save failure is reported in a message box rather than thrown, and Write
+                // returns false.
                 MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
             return true;
         }

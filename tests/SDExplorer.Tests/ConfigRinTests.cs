@@ -1,6 +1,9 @@
+using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 namespace SDExplorer.Tests
@@ -112,7 +115,28 @@ namespace SDExplorer.Tests
         }
 
         [Fact]
-        public void TheEditorKeepsThePeriodsAsRead()
+        public void EachSectionIsReadByItsOwnElementAndWriteNeedsTheFile()
+        {
+            WithSampleConfig(() =>
+            {
+                var path = Path.Combine(Application.StartupPath, XmlConfig.ConfigRinNameFile);
+                var xml = XDocument.Load(path);
+                xml.Descendants("background").Remove();
+                xml.Save(path);
+
+                var config = new XmlConfig().Read();
+                Assert.NotNull(config._Player);
+                Assert.NotNull(config._CallDisp);
+                Assert.NotNull(config._Floors);
+                Assert.Null(config._Background);
+
+                File.Delete(path);
+                Assert.False(new XmlConfig().Write(config));
+            });
+        }
+
+        [Fact]
+        public void TheEditorKeepsThePeriodsAsReadAndStoresDatesInTheFileFormat()
         {
             // The sample's periods are two and three hours long: 0..6, 6..8, 8..10, ..., 20..24.
             WithSampleConfig(() =>
@@ -132,6 +156,22 @@ namespace SDExplorer.Tests
                         Assert.Equal(expected.GetEndPeriod(), ((TextBox)typeof(ConfigRinForm).GetField("PeriodDay" + i + "EndTextBox", flags).GetValue(form)).Text);
                     }
                     Assert.Equal("6..8", player.DaySchedule1.PeriodDay);
+
+                    // The call display's end is stored in the file's formats whatever the culture.
+                    var culture = Thread.CurrentThread.CurrentCulture;
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                    try
+                    {
+                        ((DateTimePicker)typeof(ConfigRinForm).GetField("ToDateCallDispDateTimePicker", flags).GetValue(form)).Value = new System.DateTime(2031, 2, 3);
+                        ((DateTimePicker)typeof(ConfigRinForm).GetField("ToTimeCallDispDateTimePicker", flags).GetValue(form)).Value = new System.DateTime(2031, 2, 3, 16, 5, 6);
+                    }
+                    finally
+                    {
+                        Thread.CurrentThread.CurrentCulture = culture;
+                    }
+                    var end = ((ConfigRin)typeof(ConfigRinForm).GetField("_ConfigRin", flags).GetValue(form))._CallDisp._Options.To_DateTime;
+                    Assert.Equal("03.02.2031", end.Date);
+                    Assert.Equal("16:05:06", end.Time);
                 }
             });
         }

@@ -144,7 +144,7 @@ namespace SDExplorer.Tests
             var parts = new[] { content.Take(450).ToArray(), content.Skip(450).Take(485).ToArray(), content.Skip(935).ToArray() };
             for (ushort npp = 0; npp < parts.Length; npp++)
                 driver.AddAction(Ident, new ActionV7SDWriteFileSD("\\DOCS\\big.bin", Device(), parts[npp], npp,
-                    (ushort)(npp == parts.Length - 1 ? 128 : 129), npp * 485u, (ushort)parts[npp].Length));
+                    (ushort)(npp == parts.Length - 1 ? 128 : 129), (uint)parts.Take(npp).Sum(p => p.Length), (ushort)parts[npp].Length));
 
             WaitFor(() => written != null);
             Assert.Equal(content, File.ReadAllBytes(Path.Combine(card, "DOCS", "big.bin")));

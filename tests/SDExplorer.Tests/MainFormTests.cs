@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -85,6 +87,14 @@ namespace SDExplorer.Tests
             Assert.Contains(Field<MyListView>("LeftPanel").Items.Cast<ListViewItem>(), i => i.Text == "[tmp]");
             Assert.Equal("IP адрес: ", Field<ToolStripStatusLabel>("IPToolStripStatusLabel").Text);
             Assert.Empty(RightRows());
+
+            // A file of 4 GB or more shows its whole size (the file is sparse).
+            using (var huge = File.Create(Path.Combine(card, "huge.img")))
+                huge.SetLength(4294967396L);
+            var left = Field<MyListView>("LeftPanel");
+            var explorer = Field<object>("fLExplorer");
+            explorer.GetType().GetMethod("CreateDirs", new[] { typeof(string), typeof(MyListView) }).Invoke(explorer, new object[] { card, left });
+            Assert.Equal("4 294 967 396", left.Items.Cast<ListViewItem>().Single(i => i.Text == "huge").SubItems[2].Text.Replace('\u00A0', ' '));
         }
 
         [Fact]
@@ -122,6 +132,38 @@ namespace SDExplorer.Tests
         }
 
         [Fact]
+        public void AWriteWhoseFragmentGoesUnansweredStillSendsTheLastAtItsOffset()
+        {
+            using (var silent = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                var dev = new DeviceData { Ident = Ident, IP = "127.0.0.1", Port = ((IPEndPoint)silent.Client.LocalEndPoint).Port, Code = 1 };
+                dev.Key.HashKeyString = Key;
+                SetField("Device", dev);
+                SetField("m_DistanPath", "\\DOCS\\Configrin.ini");
+                var local = Path.Combine(card, "..", Guid.NewGuid().ToString("N") + ".bin");
+                File.WriteAllBytes(local, new byte[600]);
+                try
+                {
+                    form.WriteFileToSDCard(local, "\\DOCS\\Configrin.ini", "Configrin.ini");
+
+                    // The driver gives fragment 0 up after its resends; then the last one follows.
+                    silent.Client.ReceiveTimeout = 20000;
+                    var from = new IPEndPoint(IPAddress.Any, 0);
+                    PackV7 pack;
+                    do
+                        pack = PackV7.Parse(silent.Receive(ref from));
+                    while (BitConverter.ToUInt16(pack.Data, 1) == 0);
+                    Assert.Equal(128, pack.Data[3]);
+                    Assert.Equal(form.NppPosWrFile[0].Len_W, BitConverter.ToInt32(pack.Data, 5));
+                }
+                finally
+                {
+                    File.Delete(local);
+                }
+            }
+        }
+
+        [Fact]
         public void RemovingAFileDeletesItAndListsItsFolder()
         {
             Connect();
@@ -131,11 +173,14 @@ namespace SDExplorer.Tests
             WaitFor(() => !File.Exists(Path.Combine(card, "root.ini")) && RightRows().SequenceEqual(new[] { "[DOCS]" }));
         }
 
-        [Fact]
-        public void ExpandingAHouseAsksTheLiftsLBAndAddsItsSubDevices()
+        /// <summary>
+        /// Shows a structure of one house with one lift whose LB answers on port, and expands the
+        /// house; returns the lift's node.
+        /// </summary>
+        private TreeNode ExpandHouse(uint ident, int port, string key)
         {
             var structure = new List<Disp> { new Disp { Name = "Д", Streets = { new Street { Name = "У", Houses = { new House { Name = "Дом", Lifts = {
-                new Lift { Name = "Л1", Addr = 1, Links = { new Link { Number = 1, Ident = Ident, IP = "127.0.0.1", DataPort = device.Port, Key = Key,
+                new Lift { Name = "Л1", Addr = 1, Links = { new Link { Number = 1, Ident = ident, IP = "127.0.0.1", DataPort = port, Key = key,
                     sTypeDev = "ЛБ", TermDev = { new Term { SubType = "Плеер", Addr = 1 } } } } } } } } } } } };
             var tree = Field<TreeView>("StructTreeView");
             new SetTreeView().Update(structure, tree);
@@ -145,8 +190,28 @@ namespace SDExplorer.Tests
 
             var lift = tree.Nodes[0].Nodes[0].Nodes[0].Nodes[0];
             WaitFor(() => lift.Nodes.Cast<TreeNode>().Any(n => n.Text == "5:1" && ((SubDevInfo)n.Tag).isSDSupp));
+            return lift;
+        }
+
+        [Fact]
+        public void ExpandingAHouseAsksTheLiftsLBAndAddsItsSubDevices()
+        {
+            var lift = ExpandHouse(Ident, device.Port, Key);
+
             Assert.Contains(lift.Nodes.Cast<TreeNode>(), n => n.Text == "LB - 7:ID" + Ident);
             Assert.All(lift.Nodes.Cast<TreeNode>(), n => Assert.Equal(9, n.ImageIndex));
+        }
+
+        [Fact]
+        public void ExpandingAHouseWhileConnectedKeepsTheConnectedDevice()
+        {
+            Connect();
+            var connected = Field<DeviceData>("Device");
+
+            using (var other = new StandIn(0, Ident + 1, "other", card))
+                ExpandHouse(Ident + 1, other.Port, "other");
+
+            Assert.Same(connected, Field<DeviceData>("Device"));
         }
     }
 }

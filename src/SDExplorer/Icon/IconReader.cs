@@ -202,7 +202,10 @@ namespace SDExplorer.Icon
             }
             try
             {
-                icon = System.Drawing.Icon.FromHandle(phiconSmall[0]);
+                // As in GetFileIcon, the clone owns its handle, so both extracted handles are freed.
+                icon = (System.Drawing.Icon) System.Drawing.Icon.FromHandle(phiconSmall[0]).Clone();
+                User32.DestroyIcon(phiconSmall[0]);
+                User32.DestroyIcon(phIconLarge[0]);
             }
             catch (Exception exception5)
             {
