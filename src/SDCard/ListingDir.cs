@@ -46,7 +46,7 @@ namespace SDCard
                 // The echoed path ends in the object name. Dropping the last segment and any empty
                 // segments leaves the containing folder, then a NUL is appended: "\A\B\f.txt"
                 // becomes "\A\B" plus NUL.
-                var s = Encoding.GetEncoding(866).GetString(_pack, offset, (Int32)Len_p).Split('\\');
+                var s = Encoding.GetEncoding(866).GetString(_pack, offset, Len_p).Split('\\');
                 for (int i = 0; i < s.Length - 1; i++)
                 {
                     if (s[i] != "")
@@ -60,7 +60,7 @@ namespace SDCard
             {
                 // Two NUL-separated names are sent, and the folder of the second is used. Without
                 // a NUL, Path is left as it was.
-                var s = Encoding.GetEncoding(866).GetString(_pack, offset, (Int32)Len_p).Split('\0');
+                var s = Encoding.GetEncoding(866).GetString(_pack, offset, Len_p).Split('\0');
                 if (s.Length > 1)
                 {
                     s = s[1].Split('\\');
@@ -77,9 +77,9 @@ namespace SDCard
             else
             {
                 // Any other command keeps the path exactly as sent, decoded with code page 866.
-                Path = Encoding.GetEncoding(866).GetString(_pack, offset, (Int32)Len_p);
+                Path = Encoding.GetEncoding(866).GetString(_pack, offset, Len_p);
             }
-            offset += (Int32)Len_p;
+            offset += Len_p;
             byte[] headerFiles = new byte[LenHeaderFiles];
             Array.Copy(_pack, offset, headerFiles, 0, LenHeaderFiles);
             ParseHeaderFiles(headerFiles);
@@ -87,7 +87,7 @@ namespace SDCard
             // An empty folder carries no records.
             if (Objects == 0) return;
             byte[] byteFiles = new byte[13];
-            SDFiles tmsdfiles = null;
+            SDFiles sdFile = null;
             do
             {
                 // A truncated record or name ends parsing with an error box. Records already read
@@ -98,13 +98,13 @@ namespace SDCard
                     return;
                 }
                 Array.Copy(_pack, offset, byteFiles, 0, 13);
-                tmsdfiles = new SDFiles(byteFiles);
+                sdFile = new SDFiles(byteFiles);
                 offset += 13;
 
                 // The name follows its record directly and is L_fname bytes long.
-                tmsdfiles.Fn = (Encoding.GetEncoding(866).GetString(_pack, offset, (Int32)tmsdfiles.L_fname));
-                offset += (Int32)tmsdfiles.L_fname;
-                SDFilesList.Add(tmsdfiles);
+                sdFile.Fn = (Encoding.GetEncoding(866).GetString(_pack, offset, (Int32)sdFile.L_fname));
+                offset += (Int32)sdFile.L_fname;
+                SDFilesList.Add(sdFile);
             }
             while ((SDFilesList.Count != Objects) && (offset < _pack.Length));
         }

@@ -15,7 +15,7 @@ namespace SDCard
         /// <summary>
         /// Длина тела ответа, без контрольной суммы
         /// </summary>
-        public UInt16 LenBug { get; }
+        public UInt16 LenBody { get; }
         /// <summary>
         /// Полный код результата операции
         /// </summary>
@@ -52,7 +52,7 @@ namespace SDCard
             {
                 // Bytes 15-16 hold the length and 17-18 the result, in machine byte order
                 // (little-endian on Windows). Bytes 19, 20 and 21 hold the single-byte codes.
-                LenBug = System.BitConverter.ToUInt16(pack.Data, 15);
+                LenBody = System.BitConverter.ToUInt16(pack.Data, 15);
                 Result = System.BitConverter.ToUInt16(pack.Data, 17);
                 FResult = pack.Data[19];
                 LocErr = pack.Data[20];

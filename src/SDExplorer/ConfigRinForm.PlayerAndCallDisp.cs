@@ -772,24 +772,20 @@ namespace SDExplorer
 
                 // The row is left alone only when both the file and its description are empty. If
                 // either one is set, both columns and both stored fields are overwritten.
-                if (String.IsNullOrEmpty(lafForm.SelectedFile) && String.IsNullOrEmpty(lafForm.SelictedDiscriptFile)) return;
+                if (String.IsNullOrEmpty(lafForm.SelectedFile) && String.IsNullOrEmpty(lafForm.SelectedDescriptionFile)) return;
 
                 hit.Item.SubItems[1].Text = lafForm.SelectedFile;
-                hit.Item.SubItems[2].Text = lafForm.SelictedDiscriptFile;
+                hit.Item.SubItems[2].Text = lafForm.SelectedDescriptionFile;
                 // _AudioMessageFloor is keyed by floor from -5, so row 0 is floor -5 and row 5 is
                 // floor 0.
                 _ConfigRin._Floors._AudioMessageFloor[hit.Item.Index - 5].NameFileAudio = lafForm.SelectedFile;
-                _ConfigRin._Floors._AudioMessageFloor[hit.Item.Index - 5].DescriptionFileAudio = lafForm.SelictedDiscriptFile;
+                _ConfigRin._Floors._AudioMessageFloor[hit.Item.Index - 5].DescriptionFileAudio = lafForm.SelectedDescriptionFile;
             }
 
         }
 
         private void MessagesFileFloorsListView_Invalidated(object sender, InvalidateEventArgs e)
         {
-            foreach (var item in MessagesFileFloorsListView.Items)
-            {
-                ListViewItem lvi = (ListViewItem)item;
-            }
         }
 
         /// <summary>

@@ -50,8 +50,6 @@ namespace SDExplorer
                 {
                     if (key != null)
                     {
-                        string s = key.GetValue(key_reg) as string;
-
                         key.SetValue(key_reg, value_reg);
 
                         key.Close();

@@ -9,7 +9,7 @@ namespace SDExplorer
     {
         #region Public Properties
         public string SelectedFile { get; set; }
-        public string SelictedDiscriptFile { get; set; }
+        public string SelectedDescriptionFile { get; set; }
         #endregion
 
         public ListAudioFileNameForm()
@@ -20,7 +20,7 @@ namespace SDExplorer
 
             // Each key fills column one and each value column two, and a selection reads them back
             // as SubItems[0] and SubItems[1].
-            var FileList = new XmlConfig().GetDiscriptionAudioFiles;
+            var FileList = new XmlConfig().DescriptionAudioFiles;
 
             foreach(var item in FileList)
             {
@@ -38,7 +38,7 @@ namespace SDExplorer
 
         /// <summary>
         /// A selection stores the file name and its description, then closes the form. Callers read
-        /// SelectedFile and SelictedDiscriptFile after it closes.
+        /// SelectedFile and SelectedDescriptionFile after it closes.
         /// </summary>
         private void AudioFilesNameListView_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -47,7 +47,7 @@ namespace SDExplorer
             if(listView != null)
             {
                 SelectedFile = listView.SelectedItems[0].SubItems[0].Text;
-                SelictedDiscriptFile = listView.SelectedItems[0].SubItems[1].Text;
+                SelectedDescriptionFile = listView.SelectedItems[0].SubItems[1].Text;
             }
 
             this.Close();

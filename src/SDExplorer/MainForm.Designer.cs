@@ -618,8 +618,8 @@ namespace SDExplorer
         private System.Windows.Forms.ContextMenuStrip contextMenu;
 
         private ToolStripMenuItem[] standartMenuItem;
-        private ToolStripMenuItem[] createDirtMenuItem;
-        private ToolStripMenuItem[] strandartMenuItem_AddConfig;
+        private ToolStripMenuItem[] createDirMenuItem;
+        private ToolStripMenuItem[] standartMenuItem_AddConfig;
         private ToolStripMenuItem[] StructMenuItem;
 
         private Packet.DeviceData Device = null;

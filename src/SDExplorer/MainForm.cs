@@ -99,7 +99,7 @@ namespace SDExplorer
         /// <summary>
         /// Drives the status progress bar during a config read or save.
         /// </summary>
-        System.Threading.Timer t;
+        System.Threading.Timer waitingTimer;
 
         bool bEditConfigRin = false; //true - редактирование конфигурации, false - нет
         bool bSaveConfigRin = false; //false - просто чтение, true - чтение и запись
@@ -127,10 +127,10 @@ namespace SDExplorer
                             new ToolStripMenuItem("Удалить", null, OnDelete),
                             new ToolStripMenuItem("Переименовать", null, OnRename)};
 
-             createDirtMenuItem = new[]{
+             createDirMenuItem = new[]{
                             new ToolStripMenuItem("Создать папку", null, OnCreateDir)};
 
-             strandartMenuItem_AddConfig = new[]{
+             standartMenuItem_AddConfig = new[]{
                             new ToolStripMenuItem("Создать папку", null, OnCreateDir),
                             new ToolStripMenuItem("Удалить", null, OnDelete),
                             new ToolStripMenuItem("Переименовать", null, OnRename),
@@ -193,13 +193,13 @@ namespace SDExplorer
                     if (fl.Fn == "Configrin.ini")
                     {
                         contextMenu.Items.Clear();
-                        contextMenu.Items.AddRange(strandartMenuItem_AddConfig);
+                        contextMenu.Items.AddRange(standartMenuItem_AddConfig);
                         return;
                     }
                 }
             }
             else
-                contextMenu.Items.AddRange(createDirtMenuItem);
+                contextMenu.Items.AddRange(createDirMenuItem);
 
         }
 
@@ -823,7 +823,7 @@ namespace SDExplorer
                 curPanel.InvokeIfNeeded(() => curPanel.Items.Add(item));
             }
             var ld = new SDCard.ListingDir(data);
-            foreach (var tt in ld.SDFilesList)
+            foreach (var sdFile in ld.SDFilesList)
             {
                 var item = new ListViewItem();
                 var t_type = new ListViewItem.ListViewSubItem();
@@ -835,16 +835,16 @@ namespace SDExplorer
                     // "a.txt" give "\DOCS\a.txt" + NUL.
                     if (ld.Path.Contains('\0'))
                     {
-                        tt.FullName = ld.Path.Insert(ld.Path.Length - 1, "\\" + tt.Fn);
+                        sdFile.FullName = ld.Path.Insert(ld.Path.Length - 1, "\\" + sdFile.Fn);
                     }
                     else
                     {
-                        tt.FullName = ld.Path + "\\" + tt.Fn;
+                        sdFile.FullName = ld.Path + "\\" + sdFile.Fn;
                     }
 
-                    if ((tt.FAttrib & SDCard.DirInfo.FAttribute.DIRECTORY) == SDCard.DirInfo.FAttribute.DIRECTORY)
+                    if ((sdFile.FAttrib & SDCard.DirInfo.FAttribute.DIRECTORY) == SDCard.DirInfo.FAttribute.DIRECTORY)
                     {
-                        item.Text = "[" + tt.Fn + "]";
+                        item.Text = "[" + sdFile.Fn + "]";
                         item.ImageIndex = fLExplorer._iconListManager.GetFolderIcon();
                         t_size = new ListViewItem.ListViewSubItem(item, "<Папка>");
                     }
@@ -852,16 +852,16 @@ namespace SDExplorer
                     {
                         try
                         {
-                            item.Text = tt.Name;
+                            item.Text = sdFile.Name;
 
-                            item.ImageIndex = fLExplorer._iconListManager.GetFileIcon(tt.Fn);
+                            item.ImageIndex = fLExplorer._iconListManager.GetFileIcon(sdFile.Fn);
                             // Fallback icon lookup: the text after the last dot is registered, so
                             // "a.b.txt" gives "txt" and a name without a dot uses the whole name.
                             // If that also fails, the ".sys" icon is used. Icon errors are ignored
                             // and the entry is still added.
                             if (item.ImageIndex == -1)
                             {
-                                string[] words = tt.Fn.Split('.');
+                                string[] words = sdFile.Fn.Split('.');
                                 var lastWord = words.GetValue(words.GetUpperBound(0)) as string;
                                 var icoInd = fLExplorer._iconListManager.AddFileIconExt(lastWord);
                                 if (icoInd == -1)
@@ -874,12 +874,12 @@ namespace SDExplorer
                         {
                         }
 
-                        t_type.Text = tt.Extention;
-                        t_size = new ListViewItem.ListViewSubItem(item, FormattingFSize.GetFSize(tt.FSize, FormattingFSize.TSize.b));
+                        t_type.Text = sdFile.Extention;
+                        t_size = new ListViewItem.ListViewSubItem(item, FormattingFSize.GetFSize(sdFile.FSize, FormattingFSize.TSize.b));
                     }
 
-                    item.Tag = tt;
-                    var t_date = new ListViewItem.ListViewSubItem(item, tt.GetDate().ToString("d") + @" " + tt.GetTime().ToString("t"));
+                    item.Tag = sdFile;
+                    var t_date = new ListViewItem.ListViewSubItem(item, sdFile.GetDate().ToString("d") + @" " + sdFile.GetTime().ToString("t"));
                     item.SubItems.AddRange(new[] { t_type, t_size, t_date });
                     curPanel.InvokeIfNeeded(() => curPanel.Items.Add(item));
 
@@ -1258,7 +1258,7 @@ namespace SDExplorer
       if (bSaveConfigRin) //конфигурация сохранена
             {
                 bSaveConfigRin = false;
-                t?.Dispose();
+                waitingTimer?.Dispose();
                 this.InvokeIfNeeded(() => StateToolStripStatusLabel.Text = "");
                 this.InvokeIfNeeded(() => StateStripProgressBar.Value = 0);
                 this.InvokeIfNeeded(() => StateStripProgressBar.Visible = false);
@@ -1279,7 +1279,7 @@ namespace SDExplorer
                 var item = new ListViewItem(@"[..]", 0);
                 curPanel.InvokeIfNeeded(() => curPanel.Items.Add(item));
             }
-            foreach (var tt in ld.SDFilesList)
+            foreach (var sdFile in ld.SDFilesList)
             {
                 var item = new ListViewItem();
                 var t_type = new ListViewItem.ListViewSubItem();
@@ -1287,28 +1287,28 @@ namespace SDExplorer
                 {
                     if (ld.Path.Contains('\0'))
                     {
-                        tt.FullName = ld.Path.Insert(ld.Path.Length - 1, "\\" + tt.Fn);
+                        sdFile.FullName = ld.Path.Insert(ld.Path.Length - 1, "\\" + sdFile.Fn);
                     }
                     else
                     {
-                        tt.FullName = ld.Path + "\\" + tt.Fn;
+                        sdFile.FullName = ld.Path + "\\" + sdFile.Fn;
                     }
 
                     ListViewItem.ListViewSubItem t_size;
-                    if ((tt.FAttrib & SDCard.DirInfo.FAttribute.DIRECTORY) == SDCard.DirInfo.FAttribute.DIRECTORY)
+                    if ((sdFile.FAttrib & SDCard.DirInfo.FAttribute.DIRECTORY) == SDCard.DirInfo.FAttribute.DIRECTORY)
                     {
-                        item.Text = "[" + tt.Fn + "]";
+                        item.Text = "[" + sdFile.Fn + "]";
                         item.ImageIndex = fLExplorer._iconListManager.GetFolderIcon();
                         t_size = new ListViewItem.ListViewSubItem(item, "<Папка>");
                     }
                     else
                     {
-                        item.Text = tt.Name;
+                        item.Text = sdFile.Name;
 
-                        item.ImageIndex = fLExplorer._iconListManager.GetFileIcon(tt.Fn);
+                        item.ImageIndex = fLExplorer._iconListManager.GetFileIcon(sdFile.Fn);
                         if (item.ImageIndex == -1)
                         {
-                            string[] words = tt.Fn.Split('.');
+                            string[] words = sdFile.Fn.Split('.');
                             var lastWord = words.GetValue(words.GetUpperBound(0)) as string;
                             var icoInd = fLExplorer._iconListManager.AddFileIconExt(lastWord);
                             if (icoInd == -1)
@@ -1317,12 +1317,12 @@ namespace SDExplorer
                                 item.ImageIndex = icoInd;
                         }
 
-                        t_type.Text = tt.Extention;
-                        t_size = new ListViewItem.ListViewSubItem(item, FormattingFSize.GetFSize(tt.FSize, FormattingFSize.TSize.b));
+                        t_type.Text = sdFile.Extention;
+                        t_size = new ListViewItem.ListViewSubItem(item, FormattingFSize.GetFSize(sdFile.FSize, FormattingFSize.TSize.b));
                     }
 
-                    item.Tag = tt;
-                    var t_date = new ListViewItem.ListViewSubItem(item, tt.GetDate().ToString("d") + " " + tt.GetTime().ToString("t"));
+                    item.Tag = sdFile;
+                    var t_date = new ListViewItem.ListViewSubItem(item, sdFile.GetDate().ToString("d") + " " + sdFile.GetTime().ToString("t"));
                     item.SubItems.AddRange(new[] { t_type, t_size, t_date });
                     curPanel.InvokeIfNeeded(() => curPanel.Items.Add(item));
                 }
@@ -1447,7 +1447,7 @@ namespace SDExplorer
                 // card.
                 if (bEditConfigRin)
                 {
-                    t?.Dispose();
+                    waitingTimer?.Dispose();
                     bEditConfigRin = false;
                     this.InvokeIfNeeded(() => StateToolStripStatusLabel.Text = "");
                     this.InvokeIfNeeded(() => StateStripProgressBar.Value = 0);
@@ -1469,7 +1469,7 @@ namespace SDExplorer
                         PBValue = 0;
                         this.InvokeIfNeeded(() => StateStripProgressBar.Value = 0);
                         this.InvokeIfNeeded(() => StateStripProgressBar.Visible = true);
-                        t = new System.Threading.Timer(WaitingTimer_Tick, null, 10, 1000);
+                        waitingTimer = new System.Threading.Timer(WaitingTimer_Tick, null, 10, 1000);
                         this.InvokeIfNeeded(() => StateToolStripStatusLabel.Text = "Сохранение конфигурации RIN...");
                         WriteFileToSDCard(m_SourcePath, m_DistanPath, m_SourceFile);
                         bCommandRestart = true;
@@ -1492,14 +1492,14 @@ namespace SDExplorer
 
         private void OnRename(object sender, EventArgs e)
         {
-            F6RenemeToolStripStatusLabel_Click(sender, e);
+            F6RenameToolStripStatusLabel_Click(sender, e);
         }
 
         /// <summary>
         /// The card rename request packs the old FullName, the current folder, "\" and the new name
         /// into one string. Only card entries are handled.
         /// </summary>
-        private void F6RenemeToolStripStatusLabel_Click(object sender, EventArgs e)
+        private void F6RenameToolStripStatusLabel_Click(object sender, EventArgs e)
         {
                 string dstFile = ""; SDCard.SDFiles tagItem = null;
                 var activeListView = ActivePanel == TypePanel.Left ? LeftPanel : RightPanel;
@@ -1705,22 +1705,22 @@ namespace SDExplorer
             {
                 foreach (TreeNode tn in e.Node.Nodes)
                 {
-                    Lift t;
-                    if ((t = tn.Tag as Lift) != null)
+                    Lift lift;
+                    if ((lift = tn.Tag as Lift) != null)
                     {
-                        var tt = t.IDPro==0?t.Addr:t.IDPro;
+                        var liftNumber = lift.IDPro==0?lift.Addr:lift.IDPro;
 
-                        var numRec = t.Links[0].NumRec;
+                        var numRec = lift.Links[0].NumRec;
                         switch (numRec)
                         {
                             case 0:
-                                ipAddress = t.Links[0].IP;
+                                ipAddress = lift.Links[0].IP;
                                 break;
                             case 1:
-                                ipAddress = t.Links[0].IPDop1;
+                                ipAddress = lift.Links[0].IPDop1;
                                 break;
                             case 2:
-                                ipAddress = t.Links[0].IPDop2;
+                                ipAddress = lift.Links[0].IPDop2;
                                 break;
                         }
                         if (ipAddress.Equals("0.0.0.0"))
@@ -1728,16 +1728,16 @@ namespace SDExplorer
                             ipAddress = "127.0.0.1";
                         }
 
-                        var dataPort = t.Links[0].DataPort;
-                        var cKey = t.Links[0].Key;
+                        var dataPort = lift.Links[0].DataPort;
+                        var cKey = lift.Links[0].Key;
 
-                        for (int i = 0; i < t.Links.Count; i++)
+                        for (int i = 0; i < lift.Links.Count; i++)
                         {
-                            if (t.Links[i].Number == tt)
+                            if (lift.Links[i].Number == liftNumber)
                             {
                                 // The query gets a device of its own; the connected Device stays.
-                                var Device = new DeviceData { Ident = (int)t.Links[i].Ident };
-                                if (t.Links[i].UseCloud == 0)
+                                var Device = new DeviceData { Ident = (int)lift.Links[i].Ident };
+                                if (lift.Links[i].UseCloud == 0)
                                 {
                                     Device.IP = ipAddress;
                                     Device.Port = dataPort;
@@ -1751,29 +1751,29 @@ namespace SDExplorer
 
                                 }
 
-                                if (!string.IsNullOrEmpty(t.Links[i].Key))
-                                    Device.Key.HashKeyString = t.Links[i].Key;
+                                if (!string.IsNullOrEmpty(lift.Links[i].Key))
+                                    Device.Key.HashKeyString = lift.Links[i].Key;
                                 else
                                     Device.Key.HashKeyString = cKey;
                                 Device.Code = 255;
                                 Drv.AddDev(Device);
                                 Drv.AddAction(Device.Ident, new ActionV7WhoAreYou(Device));
-                                if (!t.Links[i].isLink)
+                                if (!lift.Links[i].isLink)
                                 {
-                                    if (!tn.Nodes.ContainsKey(t.Links[i].sTypeDev.ToString()))
+                                    if (!tn.Nodes.ContainsKey(lift.Links[i].sTypeDev.ToString()))
                                     {
                                         var tmpNode = new TreeNode();
                                         var swDev = new SubDevInfo();
-                                        swDev.Ident = (int)t.Links[i].Ident;
+                                        swDev.Ident = (int)lift.Links[i].Ident;
                                         swDev.CodeDev = 0;
                                         swDev.isSDSupp = false;
-                                        tmpNode.Name = t.Links[i].sTypeDev.ToString();
-                                        tmpNode.Text = t.Links[i].sTypeDev.ToString();
+                                        tmpNode.Name = lift.Links[i].sTypeDev.ToString();
+                                        tmpNode.Text = lift.Links[i].sTypeDev.ToString();
                                         tmpNode.ImageIndex = 11;
                                         tmpNode.SelectedImageIndex = 11;
                                         tmpNode.Tag = swDev;
                                         tn.Nodes.Add(tmpNode);
-                                        foreach (var trm in t.Links[i].TermDev)
+                                        foreach (var trm in lift.Links[i].TermDev)
                                         {
                                             tmpNode = new TreeNode();
                                             tmpNode.Name = trm.SubType.ToString();
@@ -1781,7 +1781,7 @@ namespace SDExplorer
                                             tmpNode.ImageIndex = 11;
                                             tmpNode.SelectedImageIndex = 11;
                                             swDev = new SubDevInfo();
-                                            swDev.Ident = (int)t.Links[i].Ident;
+                                            swDev.Ident = (int)lift.Links[i].Ident;
                                             swDev.isSDSupp = false;
                                             swDev.CodeDev = trm.Addr;
                                             tmpNode.Tag = swDev;
@@ -1808,7 +1808,7 @@ namespace SDExplorer
         private void StructTreeView_MouseUp(object sender, MouseEventArgs e)
         {
 
-            Lift sL = null;
+            Lift lift = null;
             var ipAddress = string.Empty;
 
             var p = new Point(e.X, e.Y);
@@ -1819,9 +1819,9 @@ namespace SDExplorer
                 {
                     if (((SubDevInfo)tr.Tag).isSDSupp)
                     {
-                        var disconnToolStripMenuItem_Click = new ToolStripMenuItem();
-                        disconnToolStripMenuItem_Click.Text = @"Отключиться от SD карты";
-                        disconnToolStripMenuItem_Click.Click += OnDisConnectDev;
+                        var disconnectMenuItem = new ToolStripMenuItem();
+                        disconnectMenuItem.Text = @"Отключиться от SD карты";
+                        disconnectMenuItem.Click += OnDisConnectDev;
                         var upDateState = new ToolStripMenuItem();
                         upDateState.Text = @"Обновить состояние";
                         upDateState.Click += MnuUpdateState_Click;
@@ -1830,7 +1830,7 @@ namespace SDExplorer
                         RestartDev.Click += MnuRestartDev_Click;
 
                         contextMenuTreeView.Items.Clear();
-                        StructMenuItem = new[] { disconnToolStripMenuItem_Click, upDateState, RestartDev };
+                        StructMenuItem = new[] { disconnectMenuItem, upDateState, RestartDev };
                         contextMenuTreeView.Items.AddRange(StructMenuItem);
                         contextMenuTreeView.Show(StructTreeView, p);
                     }
@@ -1855,22 +1855,22 @@ namespace SDExplorer
                     ClearToolStripButton.Enabled = false;
                 }
                 
-                if ((sL = tr.Parent.Tag as Lift)!=null)
+                if ((lift = tr.Parent.Tag as Lift)!=null)
                 {
-                    var tt = sL.IDPro == 0 ? sL.Addr : sL.IDPro;
+                    var liftNumber = lift.IDPro == 0 ? lift.Addr : lift.IDPro;
 
-                    var numRec = sL.Links[0].NumRec;
+                    var numRec = lift.Links[0].NumRec;
 
                     switch (numRec)
                     {
                         case 0:
-                            ipAddress = sL.Links[0].IP;
+                            ipAddress = lift.Links[0].IP;
                             break;
                         case 1:
-                            ipAddress = sL.Links[0].IPDop1;
+                            ipAddress = lift.Links[0].IPDop1;
                             break;
                         case 2:
-                            ipAddress = sL.Links[0].IPDop2;
+                            ipAddress = lift.Links[0].IPDop2;
                             break;
                     }
                     if (ipAddress.Equals("0.0.0.0"))
@@ -1878,16 +1878,16 @@ namespace SDExplorer
                         ipAddress = "127.0.0.1";
                     }
 
-                    var dataPort = sL.Links[0].DataPort;
-                    var cKey = sL.Links[0].Key;
+                    var dataPort = lift.Links[0].DataPort;
+                    var cKey = lift.Links[0].Key;
 
                     var ipAddr = "";
-                    for (int i = 0; i < sL.Links.Count; i++)
+                    for (int i = 0; i < lift.Links.Count; i++)
                     {
-                        if (sL.Links[i].Number == tt)
+                        if (lift.Links[i].Number == liftNumber)
                         {
-                            Device = new DeviceData { Ident = (int)sL.Links[i].Ident };
-                            if (sL.Links[i].UseCloud == 0)
+                            Device = new DeviceData { Ident = (int)lift.Links[i].Ident };
+                            if (lift.Links[i].UseCloud == 0)
                             {
                                 Device.IP = ipAddress;
                                 Device.Port = dataPort;
@@ -1902,8 +1902,8 @@ namespace SDExplorer
                                 ipAddr = "0.0.0.0";
                             }
 
-                            if (!string.IsNullOrEmpty(sL.Links[i].Key))
-                                Device.Key.HashKeyString = sL.Links[i].Key;
+                            if (!string.IsNullOrEmpty(lift.Links[i].Key))
+                                Device.Key.HashKeyString = lift.Links[i].Key;
                             else
                                 Device.Key.HashKeyString = cKey;
 
@@ -1931,9 +1931,9 @@ namespace SDExplorer
                 SubDevInfo tSub;
                 if ((tSub = tr?.Tag as SubDevInfo) != null)
                 {
-                    var connToolStripMenuItem_Click = new ToolStripMenuItem();
-                    connToolStripMenuItem_Click.Text = "Подключиться к SD карте";
-                    connToolStripMenuItem_Click.Click += OnConnectDev;
+                    var connectMenuItem = new ToolStripMenuItem();
+                    connectMenuItem.Text = "Подключиться к SD карте";
+                    connectMenuItem.Click += OnConnectDev;
                     var upDateState = new ToolStripMenuItem();
                     upDateState.Text = @"Обновить состояние";
                     upDateState.Click += MnuUpdateState_Click;
@@ -1951,7 +1951,7 @@ namespace SDExplorer
                     // support and a live link.
                     if (Device != null && ((SubDevInfo)tr.Tag).isSDSupp && tSub.isLink)
                     {
-                        StructMenuItem = new[] { connToolStripMenuItem_Click, upDateState, RestartDev };
+                        StructMenuItem = new[] { connectMenuItem, upDateState, RestartDev };
                         contextMenuTreeView.Items.AddRange(StructMenuItem);
 
                         contextMenuTreeView.Show(StructTreeView, p);
@@ -2314,7 +2314,7 @@ namespace SDExplorer
             }
 
             PBValue = 0;
-            t = new System.Threading.Timer(WaitingTimer_Tick, null, 10, 1000);
+            waitingTimer = new System.Threading.Timer(WaitingTimer_Tick, null, 10, 1000);
 
             Drv.AddAction(Device.Ident, new ActionV7SDReadFileSD(m_SourcePath, Device));
             
@@ -2338,7 +2338,7 @@ namespace SDExplorer
                 this.InvokeIfNeeded(() => StateToolStripStatusLabel.Text = "");
                 this.InvokeIfNeeded(() => StateStripProgressBar.Value = 0);
                 this.InvokeIfNeeded(() => StateStripProgressBar.Visible = false);
-                t.Dispose();
+                waitingTimer.Dispose();
             }
         }
         private void InfoIStreamToolStripButton_Click(object sender, EventArgs e)

@@ -29,14 +29,14 @@ namespace SDExplorer
             XDocument xConfigRin = null;
             // The file is looked up beside the executable through StartupPath, not in the current
             // working directory. Write builds the same path, so both always work on the same file.
-            string patch = Application.StartupPath + "\\" + ConfigRinNameFile;
-            if (File.Exists(patch))
+            string path = Application.StartupPath + "\\" + ConfigRinNameFile;
+            if (File.Exists(path))
             {
                 try
                 {
                     // Malformed XML or an unreadable file returns null, the same result as a
                     // missing file.
-                    xConfigRin = XDocument.Load(patch);
+                    xConfigRin = XDocument.Load(path);
                 }
                 catch
                 {
@@ -263,7 +263,7 @@ namespace SDExplorer
                 /// Чтение Конфигурации Этажей 
                 try
                 {
-                    // Every message-N value is also used as a key into GetDiscriptionAudioFiles. A
+                    // Every message-N value is also used as a key into DescriptionAudioFiles. A
                     // file name that is not in that dictionary throws KeyNotFoundException, and
                     // that drops the whole Floors section to null, not just that one floor. Where
                     // a ?. yields null for a missing attribute, the lookup with a null key throws
@@ -325,76 +325,76 @@ namespace SDExplorer
 
                                 _AudioMessageFloor = new Dictionary<int, AudioMessageFloor>
                                     {
-                                        { -5, new AudioMessageFloor() {NameFileAudio = (floors.Element("audio_messages")?.Attribute("message-5").Value), DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages")?.Attribute("message-5").Value]}},
-                                        { -4, new AudioMessageFloor() {NameFileAudio = (floors.Element("audio_messages").Attribute("message-4").Value),DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message-4").Value]}},
-                                        { -3, new AudioMessageFloor() {NameFileAudio = (floors.Element("audio_messages").Attribute("message-3").Value),DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message-3").Value]}},
-                                        { -2, new AudioMessageFloor() {NameFileAudio = (floors.Element("audio_messages").Attribute("message-2").Value),DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message-2").Value]}},
-                                        { -1, new AudioMessageFloor() {NameFileAudio = (floors.Element("audio_messages").Attribute("message-1").Value),DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message-1").Value]}},
-                                        {  0, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message00").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message00").Value]}},
-                                        {  1, new AudioMessageFloor() {NameFileAudio = (floors.Element("audio_messages")?.Attribute("message01")?.Value),DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages")?.Attribute("message01")?.Value]}},
-                                        {  2, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message02").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message02").Value]}},
-                                        {  3, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message03").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message03").Value]}},
-                                        {  4, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message04").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message04").Value]}},
-                                        {  5, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message05").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message05").Value]}},
-                                        {  6, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message06").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message06").Value]}},
-                                        {  7, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message07").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message07").Value]}},
-                                        {  8, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message08").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message08").Value]}},
-                                        {  9, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message09").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message09").Value]}},
-                                        { 10, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message10").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message10").Value]}},
-                                        { 11, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message11").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message11").Value]}},
-                                        { 12, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message12").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message12").Value]}},
-                                        { 13, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message13").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message13").Value]}},
-                                        { 14, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message14").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message14").Value]}},
-                                        { 15, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message15").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message15").Value]}},
-                                        { 16, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message16").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message16").Value]}},
-                                        { 17, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message17").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message17").Value]}},
-                                        { 18, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message18").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message18").Value]}},
-                                        { 19, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message19").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message19").Value]}},
-                                        { 20, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message20").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message20").Value]}},
-                                        { 21, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message21").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message21").Value]}},
-                                        { 22, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message22").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message22").Value]}},
-                                        { 23, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message23").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message23").Value]}},
-                                        { 24, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message24").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message24").Value]}},
-                                        { 25, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message25").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message25").Value]}},
-                                        { 26, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message26").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message26").Value]}},
-                                        { 27, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message27").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message27").Value]}},
-                                        { 28, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message28").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message28").Value]}},
-                                        { 29, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message29").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message29").Value]}},
-                                        { 30, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message30").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message30").Value]}},
-                                        { 31, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message31").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message31").Value]}},
-                                        { 32, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message32").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message32").Value]}},
-                                        { 33, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message33").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message33").Value]}},
-                                        { 34, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message34").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message34").Value]}},
-                                        { 35, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message35").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message35").Value]}},
-                                        { 36, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message36").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message36").Value]}},
-                                        { 37, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message37").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message37").Value]}},
-                                        { 38, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message38").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message38").Value]}},
-                                        { 39, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message39").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message39").Value]}},
-                                        { 40, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message40").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message40").Value]}},
-                                        { 41, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message41").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message41").Value]}},
-                                        { 42, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message42").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message42").Value]}},
-                                        { 43, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message43").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message43").Value]}},
-                                        { 44, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message44").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message44").Value]}},
-                                        { 45, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message45").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message45").Value]}},
-                                        { 46, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message46").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message46").Value]}},
-                                        { 47, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message47").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message47").Value]}},
-                                        { 48, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message48").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message48").Value]}},
-                                        { 49, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message49").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message49").Value]}},
-                                        { 50, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message50").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message50").Value]}},
-                                        { 51, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message51").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message51").Value]}},
-                                        { 52, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message52").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message52").Value]}},
-                                        { 53, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message53").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message53").Value]}},
-                                        { 54, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message54").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message54").Value]}},
-                                        { 55, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message55").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message55").Value]}},
-                                        { 56, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message56").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message56").Value]}},
-                                        { 57, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message57").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message57").Value]}},
-                                        { 58, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message58").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message58").Value]}},
-                                        { 59, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message59").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message59").Value]}},
-                                        { 60, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message60").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message60").Value]}},
-                                        { 61, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message61").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message61").Value]}},
-                                        { 62, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message62").Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages").Attribute("message62").Value]}},
-                                        { 63, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages")?.Attribute("message63")?.Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages")?.Attribute("message63")?.Value]}},
-                                        { 64, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages")?.Attribute("message64")?.Value,DescriptionFileAudio = GetDiscriptionAudioFiles[floors.Element("audio_messages")?.Attribute("message64")?.Value]}},
+                                        { -5, new AudioMessageFloor() {NameFileAudio = (floors.Element("audio_messages")?.Attribute("message-5").Value), DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages")?.Attribute("message-5").Value]}},
+                                        { -4, new AudioMessageFloor() {NameFileAudio = (floors.Element("audio_messages").Attribute("message-4").Value),DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message-4").Value]}},
+                                        { -3, new AudioMessageFloor() {NameFileAudio = (floors.Element("audio_messages").Attribute("message-3").Value),DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message-3").Value]}},
+                                        { -2, new AudioMessageFloor() {NameFileAudio = (floors.Element("audio_messages").Attribute("message-2").Value),DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message-2").Value]}},
+                                        { -1, new AudioMessageFloor() {NameFileAudio = (floors.Element("audio_messages").Attribute("message-1").Value),DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message-1").Value]}},
+                                        {  0, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message00").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message00").Value]}},
+                                        {  1, new AudioMessageFloor() {NameFileAudio = (floors.Element("audio_messages")?.Attribute("message01")?.Value),DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages")?.Attribute("message01")?.Value]}},
+                                        {  2, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message02").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message02").Value]}},
+                                        {  3, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message03").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message03").Value]}},
+                                        {  4, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message04").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message04").Value]}},
+                                        {  5, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message05").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message05").Value]}},
+                                        {  6, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message06").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message06").Value]}},
+                                        {  7, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message07").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message07").Value]}},
+                                        {  8, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message08").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message08").Value]}},
+                                        {  9, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message09").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message09").Value]}},
+                                        { 10, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message10").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message10").Value]}},
+                                        { 11, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message11").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message11").Value]}},
+                                        { 12, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message12").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message12").Value]}},
+                                        { 13, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message13").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message13").Value]}},
+                                        { 14, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message14").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message14").Value]}},
+                                        { 15, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message15").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message15").Value]}},
+                                        { 16, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message16").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message16").Value]}},
+                                        { 17, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message17").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message17").Value]}},
+                                        { 18, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message18").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message18").Value]}},
+                                        { 19, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message19").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message19").Value]}},
+                                        { 20, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message20").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message20").Value]}},
+                                        { 21, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message21").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message21").Value]}},
+                                        { 22, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message22").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message22").Value]}},
+                                        { 23, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message23").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message23").Value]}},
+                                        { 24, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message24").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message24").Value]}},
+                                        { 25, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message25").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message25").Value]}},
+                                        { 26, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message26").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message26").Value]}},
+                                        { 27, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message27").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message27").Value]}},
+                                        { 28, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message28").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message28").Value]}},
+                                        { 29, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message29").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message29").Value]}},
+                                        { 30, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message30").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message30").Value]}},
+                                        { 31, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message31").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message31").Value]}},
+                                        { 32, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message32").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message32").Value]}},
+                                        { 33, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message33").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message33").Value]}},
+                                        { 34, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message34").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message34").Value]}},
+                                        { 35, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message35").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message35").Value]}},
+                                        { 36, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message36").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message36").Value]}},
+                                        { 37, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message37").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message37").Value]}},
+                                        { 38, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message38").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message38").Value]}},
+                                        { 39, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message39").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message39").Value]}},
+                                        { 40, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message40").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message40").Value]}},
+                                        { 41, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message41").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message41").Value]}},
+                                        { 42, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message42").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message42").Value]}},
+                                        { 43, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message43").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message43").Value]}},
+                                        { 44, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message44").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message44").Value]}},
+                                        { 45, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message45").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message45").Value]}},
+                                        { 46, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message46").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message46").Value]}},
+                                        { 47, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message47").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message47").Value]}},
+                                        { 48, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message48").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message48").Value]}},
+                                        { 49, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message49").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message49").Value]}},
+                                        { 50, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message50").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message50").Value]}},
+                                        { 51, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message51").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message51").Value]}},
+                                        { 52, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message52").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message52").Value]}},
+                                        { 53, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message53").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message53").Value]}},
+                                        { 54, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message54").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message54").Value]}},
+                                        { 55, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message55").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message55").Value]}},
+                                        { 56, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message56").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message56").Value]}},
+                                        { 57, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message57").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message57").Value]}},
+                                        { 58, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message58").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message58").Value]}},
+                                        { 59, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message59").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message59").Value]}},
+                                        { 60, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message60").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message60").Value]}},
+                                        { 61, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message61").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message61").Value]}},
+                                        { 62, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages").Attribute("message62").Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages").Attribute("message62").Value]}},
+                                        { 63, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages")?.Attribute("message63")?.Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages")?.Attribute("message63")?.Value]}},
+                                        { 64, new AudioMessageFloor() {NameFileAudio = floors.Element("audio_messages")?.Attribute("message64")?.Value,DescriptionFileAudio = DescriptionAudioFiles[floors.Element("audio_messages")?.Attribute("message64")?.Value]}},
                                     }
                             }).Single();
                     else
@@ -504,14 +504,14 @@ namespace SDExplorer
         public bool Write(ConfigRin _configRin)
         {
             XDocument xConfigRin = null;
-            string patch = Application.StartupPath + "\\" + ConfigRinNameFile;
-            if (File.Exists(patch))
+            string path = Application.StartupPath + "\\" + ConfigRinNameFile;
+            if (File.Exists(path))
             {
                 try
                 {
                     // A file that exists but cannot be loaded returns false before any value is
                     // changed.
-                    xConfigRin = XDocument.Load(patch);
+                    xConfigRin = XDocument.Load(path);
                 }
                 catch
                 {
@@ -739,7 +739,7 @@ namespace SDExplorer
                     // Each key from -5 through 64 must be present in _AudioMessageFloor, or the
                     // indexer throws out of Write before Save runs. Only NameFileAudio goes back
                     // to the file, and DescriptionFileAudio is looked up again from
-                    // GetDiscriptionAudioFiles on the next Read. Attributes(dirname).Single()
+                    // DescriptionAudioFiles on the next Read. Attributes(dirname).Single()
                     // needs exactly one such attribute across all audio_messages elements under
                     // floors.
                     if (xConfigRin.Descendants("floors").Descendants("audio_messages").Attributes(dirname).Single() != null)
@@ -815,7 +815,7 @@ namespace SDExplorer
             try
             {
                 // Save writes to the same path the document was loaded from, replacing that file.
-                xConfigRin.Save(patch);
+                xConfigRin.Save(path);
             }
             catch (Exception ex)
             {
@@ -867,7 +867,7 @@ namespace SDExplorer
         /// These dictionaries are field initializers that run for every new XmlConfig, so a
         /// duplicate key in any of them throws ArgumentException at construction. _NameFileAudioRus
         /// maps floor n from 0 to 64 to file n + 1, so floor 12 gives 013.wav. Floors -1 to -5 map
-        /// to 066 to 070.wav, so floor -3 gives 068.wav. GetDiscriptionAudioFiles further down is
+        /// to 066 to 070.wav, so floor -3 gives 068.wav. DescriptionAudioFiles further down is
         /// keyed by file name, and several files share one description. Any file a floor slot names
         /// must be a key there for Read to succeed.
         /// </summary>
@@ -949,7 +949,7 @@ namespace SDExplorer
         /// <summary>
         /// Keyed by floor number from -5 to 64, the same keys as _NameFileAudioRus, so a floor's
         /// default file and its description share one key. Read does not use this table; the floor
-        /// descriptions it fills come from GetDiscriptionAudioFiles by file name.
+        /// descriptions it fills come from DescriptionAudioFiles by file name.
         /// </summary>
         public Dictionary<int, string> _DescriptionFileAudioRus = new Dictionary<int, string>
         {
@@ -1030,7 +1030,7 @@ namespace SDExplorer
         /// <summary>
         /// Словарь для вывода Описания Имени Аудиофайлов плеера
         /// </summary>
-        public Dictionary<string, string> GetDiscriptionAudioFiles = new Dictionary<string, string>
+        public Dictionary<string, string> DescriptionAudioFiles = new Dictionary<string, string>
         {
             // -5
             {"070.wav", "Этаж минус пять" },

@@ -86,7 +86,6 @@ namespace SDExplorer.Icon
             }
             Shell32.SHFILEINFO shfileinfo = new Shell32.SHFILEINFO();
             Shell32.SHGetFileInfo(dirPath, 16, ref shfileinfo, (uint) Marshal.SizeOf(shfileinfo), uFlags);
-            System.Drawing.Icon.FromHandle(shfileinfo.hIcon);
             System.Drawing.Icon icon = (System.Drawing.Icon) System.Drawing.Icon.FromHandle(shfileinfo.hIcon).Clone();
             User32.DestroyIcon(shfileinfo.hIcon);
             return icon;
@@ -113,11 +112,11 @@ namespace SDExplorer.Icon
             IntPtr[] phiconSmall = new IntPtr[] { IntPtr.Zero };
             IntPtr[] phIconLarge = new IntPtr[] { IntPtr.Zero };
             string iconPath = "";
-            string[] strArray = null;
+            string[] iconLocation = null;
             RegistryKey root = null;
             System.Drawing.Icon icon = null;
             RegistryKey subKey = null;
-            string str2 = null;
+            string className = null;
             if (extension[0] != '.')
             {
                 extension = "." + extension;
@@ -141,24 +140,24 @@ namespace SDExplorer.Icon
             }
             try
             {
-                // A missing default value makes ToString throw, so str2 stays null and null is
-                // returned.
-                str2 = root.GetValue("").ToString();
+                // A missing default value makes ToString throw, so className stays null and null
+                // is returned.
+                className = root.GetValue("").ToString();
             }
             catch
             {
             }
-            if (str2 == null)
+            if (className == null)
             {
                 return null;
             }
             try
             {
-                subKey = classesRoot.OpenSubKey(str2);
+                subKey = classesRoot.OpenSubKey(className);
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                MessageBox.Show(exception2.Message + "\n" + str2);
+                MessageBox.Show(exception.Message + "\n" + className);
             }
             if (subKey == null)
             {
@@ -166,35 +165,35 @@ namespace SDExplorer.Icon
             }
             try
             {
-                // A class with no DefaultIcon key throws here, which leaves strArray null.
-                strArray = subKey.OpenSubKey("DefaultIcon").GetValue("").ToString().Split(new char[] { ',' });
-                iconPath = strArray[0].ToString().Replace("\"", "");
+                // A class with no DefaultIcon key throws here, which leaves iconLocation null.
+                iconLocation = subKey.OpenSubKey("DefaultIcon").GetValue("").ToString().Split(new char[] { ',' });
+                iconPath = iconLocation[0].Replace("\"", "");
             }
-            catch (Exception exception3)
+            catch (Exception exception)
             {
-                MessageBox.Show(exception3.Message + "IconLocation");
+                MessageBox.Show(exception.Message + "IconLocation");
             }
-            if (strArray == null)
+            if (iconLocation == null)
             {
                 return null;
             }
             // A DefaultIcon with no comma has no index and is padded to index "0". For example,
             // "\"app.dll\",3" gives path app.dll and index 3.
-            if (strArray.Length < 2)
+            if (iconLocation.Length < 2)
             {
-                Array.Resize(ref strArray, 2);
+                Array.Resize(ref iconLocation, 2);
             }
-            if (strArray[1] == null)
+            if (iconLocation[1] == null)
             {
-                strArray[1] = "0";
+                iconLocation[1] = "0";
             }
             try
             {
-                ExtractIconEx(iconPath, Convert.ToInt16(strArray[1]), phIconLarge, phiconSmall, 1);
+                ExtractIconEx(iconPath, Convert.ToInt16(iconLocation[1]), phIconLarge, phiconSmall, 1);
             }
-            catch (Exception exception4)
+            catch (Exception exception)
             {
-                MessageBox.Show(exception4.Message + " ExtractIconEx");
+                MessageBox.Show(exception.Message + " ExtractIconEx");
             }
             if (phiconSmall[0] == IntPtr.Zero)
             {
@@ -207,9 +206,9 @@ namespace SDExplorer.Icon
                 User32.DestroyIcon(phiconSmall[0]);
                 User32.DestroyIcon(phIconLarge[0]);
             }
-            catch (Exception exception5)
+            catch (Exception exception)
             {
-                MessageBox.Show(exception5.Message + " _icon");
+                MessageBox.Show(exception.Message + " _icon");
             }
             return icon;
         }
